@@ -451,9 +451,9 @@ public class LevelSelection : MonoBehaviour {
 			
 			// The ads manager instance may be absent, in which case the tap gives only the sound
 			// and tint.
-			if(MTSAdsManager.Instance)
+			if(OBMENOAdsManager.Instance)
 			{					
-				MTSAdsManager.Instance.ShowMoreGames();
+				OBMENOAdsManager.Instance.ShowMoreGames();
 			}
 		}
 		

@@ -172,7 +172,7 @@ public class MenuManager : MonoBehaviour {
 	{
  	bgGui.pixelInset = new Rect(0f,0f,Screen.width,Screen.height);
 	GuiTextureSizer(boardM,766,360);
-	GuiTextureSizer(T3dGui,Screen.width,Screen.height);
+	GuiTextureSizer(T3dGui,1366,768);
 	GuiTextureSizer(ballGui,512,256);
 	GuiTextureSizer(playGui,278,86);
 
@@ -262,6 +262,14 @@ public class MenuManager : MonoBehaviour {
     		// Waits 1.2 s so the menu's exit tweens (last delay 0.9 s plus 0.5 s time) are mostly
     		// done before the settings page enters.
     		Invoke("TweenSetting",1.2f);
+    	}
+		if(storeGui.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
+    	{
+			storeGui.color = clickColor;
+	        currentClickBtn = storeGui; 
+			DeTweenMenu();		
+    		AudioSource.PlayClipAtPoint(Resources.Load("BUTTONSEL") as AudioClip, GameObject.FindWithTag("MainCamera").transform.position);
+    		Invoke("TweenStore",1.2f);
     	}
 		if(soundP.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
     	{
@@ -399,6 +407,7 @@ public class MenuManager : MonoBehaviour {
 	GuiTextureSizer(soundOnGui,85,85);
 	GuiTextureSizer(soundOffGui,85,85);
 	GuiTextureSizer(onGUi,85,85);
+	GuiTextureSizer(soundP,85,85);
 	
 	levelBoardGui.transform.position = levelBoardGuiPos;
 	closeGui.transform.position = closeGuiPos;
@@ -407,8 +416,8 @@ public class MenuManager : MonoBehaviour {
 	moreGUi.transform.position = moreGUiPos;
 	soundOnGui.transform.position = soundOnPos;
 	soundOffGui.transform.position = soundOffPos;
+	soundP.transform.position = soundOnPos;
 	
-		// soundP is not sized or placed here; only its texture is set to match the saved state.
 		if(PlayerPrefs.GetString("Sound")!="On" )
 		{
 			soundP.guiTexture.texture = soundOffGui.GetComponent<GUITexture>().texture;
