@@ -51,7 +51,7 @@ public class LevelSelection : MonoBehaviour {
 	/// y of -1 start elements off screen, so the tweens in TweenGUI slide them into place. The z
 	/// value sets draw order, and a higher z draws on top.
 	/// </summary>
-	private Vector3 tilteSLGuiPos = new Vector3(-1f,0.78f,5);
+	private Vector3 titleSLGuiPos = new Vector3(-1f,0.78f,5);
 	private Vector3 boardGuiPos = new Vector3(1f,	0.18f,2);
 	private Vector3 moreGUiPos = new Vector3(0.545f,-1f,3);
 	private Vector3 homeGuiPos = new Vector3(0.385f,-1f,3);
@@ -141,7 +141,7 @@ public class LevelSelection : MonoBehaviour {
 		homeGui.transform.position = homeGuiPos;
 		
 		bgGui.transform.position = new Vector3(0,0,0);
-		titleSLevel.transform.position = tilteSLGuiPos;
+		titleSLevel.transform.position = titleSLGuiPos;
 		boardGui.transform.position = boardGuiPos;
 		moregameGUi.transform.position = moreGUiPos;
 		
