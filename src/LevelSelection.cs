@@ -215,20 +215,20 @@ public class LevelSelection : MonoBehaviour {
 	/// A padlock is hidden only when the saved string for that level is exactly "true". A key that
 	/// was never saved reads back as something other than "true", so the level shows as locked.
 	/// </summary>
-	void CheckLock(int l1,int l2){
+	void CheckLock(int leftLevel,int rightLevel){
 		
-		if(PlayerPrefs.GetString("LockLevel"+l1.ToString())!="true"){
+		if(PlayerPrefs.GetString("LockLevel"+leftLevel)!="true"){
 			lockGui1.gameObject.SetActive(true);
 		}
-		if(PlayerPrefs.GetString("LockLevel"+l1.ToString())=="true"){
+		if(PlayerPrefs.GetString("LockLevel"+leftLevel)=="true"){
 			lockGui1.gameObject.SetActive(false);
 		}
 		
 		
-		if(PlayerPrefs.GetString("LockLevel"+l2.ToString())!="true"){
+		if(PlayerPrefs.GetString("LockLevel"+rightLevel)!="true"){
 			lockGui2.gameObject.SetActive(true);
 		}
-		if(PlayerPrefs.GetString("LockLevel"+l2.ToString())=="true"){
+		if(PlayerPrefs.GetString("LockLevel"+rightLevel)=="true"){
 			lockGui2.gameObject.SetActive(false);
 		}
 
@@ -256,7 +256,7 @@ public class LevelSelection : MonoBehaviour {
 			iTween.FadeTo(l20gui.gameObject, iTween.Hash("alpha", 0, "time", 0.2, "delay", 0.7, "easetype", "easeOutQuint"));
 			
 			// On page 1 only level 2 consults saved progress. Level 1's padlock is always hidden
-			// below, matching the a == 1 rule in ButtonAction that always lets level 1 start.
+			// below, matching the leftLevel == 1 rule in ButtonAction that always lets level 1 start.
 			if(PlayerPrefs.GetString("LockLevel2")!="true"){
 				lockGui2.gameObject.SetActive(true);
 			}
@@ -483,12 +483,12 @@ public class LevelSelection : MonoBehaviour {
 			currentClickBtn = selectionBtn1;
 			AudioSource.PlayClipAtPoint(Resources.Load("BUTTONSEL") as AudioClip, GameObject.FindWithTag("MainCamera").transform.position);
 			// Left slot level is 2p-1. For example, page 3 gives 3+2 = 5.
-			int a = currentIndex+(currentIndex-1);
+			int leftLevel = currentIndex+(currentIndex-1);
 			// Level 1 starts even without a saved key. Other levels need the saved string "true".
-			if(PlayerPrefs.GetString("LockLevel"+a.ToString()) =="true" || a==1){
+			if(PlayerPrefs.GetString("LockLevel"+leftLevel) =="true" || leftLevel==1){
 				// The chosen level number is handed to the InGame scene through PlayerPrefs under
 				// "Level".
-				PlayerPrefs.SetInt("Level",a);
+				PlayerPrefs.SetInt("Level",leftLevel);
 				Application.LoadLevel("InGame");
 			}else{
 				//lock......
@@ -503,10 +503,10 @@ public class LevelSelection : MonoBehaviour {
 			AudioSource.PlayClipAtPoint(Resources.Load("BUTTONSEL") as AudioClip, GameObject.FindWithTag("MainCamera").transform.position);
 			// Right slot level is 2p. For example, page 3 gives 6. No level is exempt from the
 			// saved-key check here.
-			int b = 2*currentIndex;
+			int rightLevel = 2*currentIndex;
 			
-			if(PlayerPrefs.GetString("LockLevel"+b.ToString())=="true"){
-				PlayerPrefs.SetInt("Level",b);
+			if(PlayerPrefs.GetString("LockLevel"+rightLevel)=="true"){
+				PlayerPrefs.SetInt("Level",rightLevel);
 				Application.LoadLevel("InGame");
 			}else{
 				//lock.....
