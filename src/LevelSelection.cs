@@ -85,8 +85,8 @@ public class LevelSelection : MonoBehaviour {
 	/// Selection buttons rest fully transparent. They are invisible hit areas over the level slots
 	/// and only tint while pressed.
 	/// </summary>
-	private Color levelClickDf = new Color(0.5f,0.5f,0.5f,0f);
-	private Color levelClickCf = new Color(0.5f,0.5f,0.5f,0.5f);
+	private Color levelDefaultColor = new Color(0.5f,0.5f,0.5f,0f);
+	private Color levelClickColor = new Color(0.5f,0.5f,0.5f,0.5f);
 	
 	/// <summary>
 	/// Reference layout size that the pixel sizes passed to GuiTextureSizer were measured against.
@@ -471,7 +471,7 @@ public class LevelSelection : MonoBehaviour {
 	 	// back to transparent, and the others go back to the 0.5 grey.
 	 	if(Input.GetMouseButtonUp(0) && currentClickBtn != null){
 			if(currentClickBtn == selectionBtn1 || currentClickBtn == selectionBtn2 ){
-				currentClickBtn.color = levelClickDf;	
+				currentClickBtn.color = levelDefaultColor;	
 			}else{
 				currentClickBtn.color = defaultColor;	
 			}
@@ -479,7 +479,7 @@ public class LevelSelection : MonoBehaviour {
 		
 		
 		if(selectionBtn1.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0)){
-			selectionBtn1.color = levelClickCf;
+			selectionBtn1.color = levelClickColor;
 			currentClickBtn = selectionBtn1;
 			AudioSource.PlayClipAtPoint(Resources.Load("BUTTONSEL") as AudioClip, GameObject.FindWithTag("MainCamera").transform.position);
 			// Left slot level is 2p-1. For example, page 3 gives 3+2 = 5.
@@ -498,7 +498,7 @@ public class LevelSelection : MonoBehaviour {
 		}
 		if(selectionBtn2.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0)){
 
-			selectionBtn2.color = levelClickCf;
+			selectionBtn2.color = levelClickColor;
 			currentClickBtn = selectionBtn2;
 			AudioSource.PlayClipAtPoint(Resources.Load("BUTTONSEL") as AudioClip, GameObject.FindWithTag("MainCamera").transform.position);
 			// Right slot level is 2p. For example, page 3 gives 6. No level is exempt from the
