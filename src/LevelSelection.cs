@@ -518,11 +518,11 @@ public class LevelSelection : MonoBehaviour {
 	
 	
 	//------------------------
-	void GuiTextureSizer(GUITexture guitextureName, int textureWidth, int textureHeight) 
+	void GuiTextureSizer(GUITexture gui, int textureWidth, int textureHeight) 
 	{
 		// Scales a size measured on the 1366x768 layout to the current screen, separately in width
 		// and height. For example, a 328-wide texture on a 1920-wide screen gets 1920*328/1366,
 		// which is about 461 pixels. Float division keeps the ratio from truncating to zero.
-		guitextureName.pixelInset= new Rect(0f,0f,Screen.width*(textureWidth/buildTexPageWidth), Screen.height*(textureHeight/buildTexPageHeight));	
+		gui.pixelInset= new Rect(0f,0f,Screen.width*(textureWidth/buildTexPageWidth), Screen.height*(textureHeight/buildTexPageHeight));	
 	}
 }

@@ -550,12 +550,12 @@ public class MenuManager : MonoBehaviour {
 			
 		}	
 	
-	void GuiTextureSizer(GUITexture guitextureName, int textureWidth, int textureHeight)
+	void GuiTextureSizer(GUITexture gui, int textureWidth, int textureHeight)
     {
         // Scales a size authored against a 1366x768 reference page to the current screen. Example:
         // a 85x86 button on a 1920x1080 screen gets 1920*(85/1366) ≈ 119.5 by 1080*(86/768) ≈
         // 120.9 pixels. The division is float because the reference sizes are floats; with int
         // fields it would truncate to zero.
-        guitextureName.pixelInset=new Rect(0,0,Screen.width*(textureWidth/buildTexPageWidth),Screen.height*(textureHeight/buildTexPageHeight));
+        gui.pixelInset=new Rect(0,0,Screen.width*(textureWidth/buildTexPageWidth),Screen.height*(textureHeight/buildTexPageHeight));
     }
 }
