@@ -358,7 +358,7 @@ public class MenuManager : MonoBehaviour {
 	         currentClickBtn = soundP;  
 			// Swaps only the texture of soundP; soundOnGui, soundOffGui and onGUi serve as texture
 			// holders.
-			soundP.guiTexture.texture = onGUi.GetComponent<GUITexture>().texture;
+			soundP.texture = onGUi.texture;
 			Debug.Log("On");
 			PlayerPrefs.SetString("Sound","On");
 			AudioListener.volume = 1;
@@ -368,7 +368,7 @@ public class MenuManager : MonoBehaviour {
 			soundP.color = clickColor;
 	        currentClickBtn = soundP;
 			AudioListener.volume = 0;
-			soundP.guiTexture.texture = soundOffGui.GetComponent<GUITexture>().texture;
+			soundP.texture = soundOffGui.texture;
 			PlayerPrefs.SetString("Sound","Off");
 			Debug.Log("Off");
 		}
@@ -420,11 +420,11 @@ public class MenuManager : MonoBehaviour {
 	
 		if(PlayerPrefs.GetString("Sound")!="On" )
 		{
-			soundP.guiTexture.texture = soundOffGui.GetComponent<GUITexture>().texture;
+			soundP.texture = soundOffGui.texture;
 		}
 		else
 		{
-			soundP.guiTexture.texture = onGUi.GetComponent<GUITexture>().texture;
+			soundP.texture = onGUi.texture;
 		}
 	}
 #endregion SetSetting
