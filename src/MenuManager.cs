@@ -225,7 +225,7 @@ public class MenuManager : MonoBehaviour {
 				iTween.MoveTo(inlineGui.gameObject,iTween.Hash("x",.447f,"time",.5,"delay",.9,"easetype","spring"));
 	}
 #endregion ItweenGui
-#region SelectLevel
+#region ButtonAction
 	
 	/// <summary>
 	/// Polled every frame. Each button reacts on the frame the press starts, and several
@@ -344,7 +344,7 @@ public class MenuManager : MonoBehaviour {
     		AudioSource.PlayClipAtPoint(Resources.Load("BUTTONSEL") as AudioClip, GameObject.FindWithTag("MainCamera").transform.position);
     	}
 	}
-#endregion SelectLevel
+#endregion ButtonAction
 	
 	/// <summary>
 	/// Toggles the persisted "Sound" string and the global volume together. The same "not On" test
