@@ -130,7 +130,6 @@ public class LevelSelection : MonoBehaviour {
 		
 		GuiTextureSizer(lockGui1,128, 48);
 		GuiTextureSizer(lockGui2,128, 48);
-		GuiTextureSizer(lockGui2,128, 48);
 		GuiTextureSizer(homeGui,85, 85);
 		
 		GuiTextureSizer(selectionBtn1,328, 277);

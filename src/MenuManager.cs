@@ -412,7 +412,6 @@ public class MenuManager : MonoBehaviour {
 	levelBoardGui.transform.position = levelBoardGuiPos;
 	closeGui.transform.position = closeGuiPos;
 	settCTGui.transform.position = settCtGuiPos;
-	levelBoardGui.transform.position = levelBoardGuiPos;
 	moreGUi.transform.position = moreGUiPos;
 	soundOnGui.transform.position = soundOnPos;
 	soundOffGui.transform.position = soundOffPos;
